@@ -1,0 +1,10 @@
+namespace StepViewer {
+    /// <summary>
+    /// These are the orders sent to a worker thread.
+    /// </summary>
+    public enum ThreadStateOrder {
+        Start,
+        Pause,
+        Stop,
+    }
+}
