@@ -150,7 +150,7 @@ namespace StepViewer {
 			// 各種選択肢の初期化
 			Util.MakeComboBoxOfEnum(inputPlayOption_Turn, PlayOption_Turn.Off);
 			Util.MakeComboBoxOfEnum(inputPlayOption_Scroll, PlayOption_Scroll.Normal, PlayOption_Scroll.Reverse);
-			Util.MakeComboBoxOfEnum(inputPlayOption_Arrow, PlayOption_Arrow.Normal, PlayOption_Arrow.Rainbow, PlayOption_Arrow.Flat);
+			Util.MakeComboBoxOfEnum(inputPlayOption_Arrow, PlayOption_Arrow.Note, PlayOption_Arrow.Rainbow, PlayOption_Arrow.Flat);
 			Util.MakeComboBoxOfEnum(inputPlayOption_Cut, PlayOption_Cut.Off, PlayOption_Cut.On1, PlayOption_Cut.On2);
 			Util.MakeComboBoxOfEnum(inputPlayOption_Freeze, PlayOption_Freeze.On, PlayOption_Freeze.Off, PlayOption_Freeze.Vanish, PlayOption_Freeze.Only);
 			Util.MakeComboBoxOfEnum(inputPlayOption_Jump, PlayOption_Jump.On, PlayOption_Jump.Off);
@@ -169,7 +169,7 @@ namespace StepViewer {
 			// resource. Existing files of any extension are used instead.
 			string[] files = Directory.GetFiles(Application.StartupPath, "assist tick.*");
 			if (files.Length == 0) {
-				files = new String[] { Application.StartupPath + "\\assist tick.ogg" };
+				files = new String[] { Application.StartupPath + Path.DirectorySeparatorChar + "assist tick.ogg" };
 				using (FileStream fs = new FileStream(files[0], FileMode.Create, FileAccess.Write)) {
 					fs.Write(AppResource.assist_tick, 0, AppResource.assist_tick.Length);
 				}
@@ -181,7 +181,7 @@ namespace StepViewer {
 			assistTick[4] = assistTick[0].ThinClone();
 			files = Directory.GetFiles(Application.StartupPath, "mine.*");
 			if (files.Length == 0) {
-				files = new String[] { Application.StartupPath + "\\mine.ogg" };
+				files = new String[] { Application.StartupPath + Path.DirectorySeparatorChar + "mine.ogg" };
 				using (FileStream fs = new FileStream(files[0], FileMode.Create, FileAccess.Write)) {
 					fs.Write(AppResource.mine, 0, AppResource.mine.Length);
 				}
@@ -191,7 +191,7 @@ namespace StepViewer {
 			assistTick[6] = assistTick[0].ThinClone();
 			files = Directory.GetFiles(Application.StartupPath, "metronome.*");
 			if (files.Length == 0) {
-				files = new String[] { Application.StartupPath + "\\metronome.mp3" };
+				files = new String[] { Application.StartupPath + Path.DirectorySeparatorChar + "metronome.mp3" };
 				using (FileStream fs = new FileStream(files[0], FileMode.Create, FileAccess.Write)) {
 					fs.Write(AppResource.metronome, 0, AppResource.metronome.Length);
 				}
@@ -218,7 +218,7 @@ namespace StepViewer {
 			} else {
 				inputScale.Text = userPreference.ScalePercent.ToString();
 			}
-			inputMeasurePerColumn.Text = userPreference.MeasurePerColumn.ToString();
+			inputMeasurePerColumn.Value = userPreference.MeasurePerColumn;
 			inputTailAlpha.Value = userPreference.TailAlphaRaw;
 			inputPlayOption_Speed.Items.Clear();
 			inputPlayOption_Speed.Items.AddRange(userPreference.PlayOption_SpeedList.ToArray());
@@ -1088,12 +1088,12 @@ namespace StepViewer {
 			// the text built below.
 			if (bpmStr == String.Empty) {
 				// dwiファイルなどBPM情報がないもの
-				foreach (SpeedEntry s in songData.SpeedEntries) {
-					if (s.BpmValue > minBPM || float.IsNaN(minBPM)) {
-						minBPM = s.BpmValue;
+				foreach (SpeedEntry se in songData.SpeedEntries) {
+					if (se.BpmValue > minBPM || float.IsNaN(minBPM)) {
+						minBPM = se.BpmValue;
 					}
-					if (s.BpmValue < maxBPM || float.IsNaN(maxBPM)) {
-						maxBPM = s.BpmValue;
+					if (se.BpmValue < maxBPM || float.IsNaN(maxBPM)) {
+						maxBPM = se.BpmValue;
 					}
 				}
 			} else {
@@ -1284,7 +1284,7 @@ namespace StepViewer {
 						PointF p2 = beatToPoint((i - 1) * 4d + j, 0d, true, 1d, st);
 						Rectangle r = Rectangle.FromLTRB((int)p1.X, (int)p1.Y, (int)(p1.X + 16 * st.PanelCount + 0.9f), (int)(p2.Y + 0.9f));
 						g.FillRectangle(
-							brush[j % 2 == 0 ? BrushType.MeasureD : BrushType.MeasureL],
+							brush[j % 2 == 0 ? BrushType.EvenBeat : BrushType.OddBeat],
 							adj.Adjust(r)
 						);
 					}
@@ -1490,7 +1490,7 @@ namespace StepViewer {
 											if (borderIndex == 0 || borderIndex == borders.Length - 1 || borders[borderIndex - 1] == -1 || borders[borderIndex + 1] == -1) {
 												pt = drawCommand.CommandType == CommandType.Freeze ? PenType.FreezeBorder : PenType.RollBorder;
 											} else {
-												pt = drawCommand.CommandType == CommandType.Freeze ? PenType.FreezeCenter : PenType.RollCenter;
+												pt = drawCommand.CommandType == CommandType.Freeze ? PenType.FreezeGround : PenType.RollGround;
 											}
 											arrowBorder = borders[borderIndex];
 											g.DrawLine(

@@ -3,6 +3,7 @@ namespace StepViewer {
     /// These are the orders sent to a worker thread.
     /// </summary>
     public enum ThreadStateOrder {
+        BeforeStart,
         Start,
         Pause,
         Stop,

@@ -84,16 +84,16 @@ namespace StepViewer {
 				case ArrowDirection.Right:
 					// Every orthogonal arrow starts from the up image and every diagonal from the
 					// up-left image; the rotation switch below turns them into place.
-					arrow = ExternalResource.Up;
+					arrow = AppResource.up;
 					break;
 				case ArrowDirection.UpLeft:
 				case ArrowDirection.UpRight:
 				case ArrowDirection.DownLeft:
 				case ArrowDirection.DownRight:
-					arrow = ExternalResource.UpLeft;
+					arrow = AppResource.upleft;
 					break;
 				case ArrowDirection.Center: // センターパネル
-					arrow = ExternalResource.Center;
+					arrow = AppResource.center;
 					break;
 				default:
 					throw new InvalidOperationException("想定外のdirection");
@@ -210,7 +210,7 @@ namespace StepViewer {
 		/// Binds an enum array to a combo box, showing each value's EnumLabel text and returning
 		/// the enum value as SelectedValue.
 		/// </summary>
-		public static void MakeComboBoxOfEnum<T>(ComboBox combo, T[] enumArrow) {
+		public static void MakeComboBoxOfEnum<T>(ComboBox combo, params T[] enumArrow) {
 			combo.DisplayMember = "Key";
 			combo.ValueMember = "Value";
 
