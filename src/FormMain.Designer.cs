@@ -874,7 +874,7 @@ namespace StepViewer {
 			// 
 			this.lblBpm.AutoSize = false;
 			this.lblBpm.Name = "lblBpm";
-			this.lblBpm.Size = new System.Drawing.Size(89, 22);
+			this.lblBpm.Size = new System.Drawing.Size(110, 22);
 			this.lblBpm.Text = "BPM 000.0000";
 			this.lblBpm.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 

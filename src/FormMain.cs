@@ -129,6 +129,7 @@ namespace StepViewer {
 			inputPlayingTempo.DataSource = playingTempoList;
 			inputPlayingTempo.MaxDropDownItems = playingTempoList.Rows.Count;
 			inputPlayingTempo.SelectedValueChanged += new EventHandler(inputPlayingTempo_SelectedIndexChanged);
+			inputPlayingTempo.DropDownClosed += new EventHandler(inputPlayingTempo_SelectedIndexChanged);
 			toolBar.Items.Insert(toolBar.Items.IndexOf(lblBpm) + 1, new ToolStripControlHost(inputPlayingTempo));
 			inputPlayingTempo.SelectedValue = 1f;
 
