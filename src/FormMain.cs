@@ -984,7 +984,7 @@ namespace StepViewer {
 
 			songData = new SongData(filePath);
 			if (formPlayOption != null && !formPlayOption.IsDisposed) {
-				formPlayOption.inputSongOffset.Text = songData.Offset.ToString();
+				formPlayOption.inputSongOffset.Value = (decimal)songData.Offset;
 			}
 
 			inputSequenceSelector.DisplayMember = "Key";
