@@ -69,14 +69,9 @@ namespace StepViewer {
 		/// </summary>
 		public void ClearImage() {
 			foreach (SequenceType st in SequenceList) {
-				if (st.OriginalImage != null) {
-					st.OriginalImage.Dispose();
-					st.OriginalImage = null;
-				}
-				if (st.ScaledImage != null) {
-					st.ScaledImage.Dispose();
-					st.ScaledImage = null;
-				}
+				st.Dispose();
+				st.OriginalImage = null;
+				st.ScaledImage = null;
 			}
 		}
 	}

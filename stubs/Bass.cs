@@ -18,7 +18,6 @@ namespace Un4seen.Bass {
 	public enum BASSActive {
 		BASS_ACTIVE_STOPPED = 0,
 		BASS_ACTIVE_PLAYING = 1,
-		BASS_ACTIVE_STALLED = 2,
 		BASS_ACTIVE_PAUSED = 3,
 	}
 
@@ -36,7 +35,6 @@ namespace Un4seen.Bass {
 			public int BytesPerSecond;
 			public BASSActive Active = BASSActive.BASS_ACTIVE_STOPPED;
 			public double Rate = 1;
-			public readonly Dictionary<BASSAttribute, float> Attributes = new Dictionary<BASSAttribute, float>();
 			private double position;
 			private readonly Stopwatch clock = new Stopwatch();
 
@@ -239,7 +237,8 @@ namespace Un4seen.Bass {
 		}
 
 		/// <summary>
-		/// Sets an attribute. A tempo change makes the clock run at that rate from now on.
+		/// Sets an attribute. A tempo change makes the clock run at that rate from now on; volume and
+		/// pitch reach no device.
 		/// </summary>
 		public static bool BASS_ChannelSetAttribute(int handle, BASSAttribute attrib, float value) {
 			lock (channels) {
@@ -247,7 +246,6 @@ namespace Un4seen.Bass {
 				if (c == null) {
 					return false;
 				}
-				c.Attributes[attrib] = value;
 				if (attrib == BASSAttribute.BASS_ATTRIB_TEMPO) {
 					c.Run(c.Active == BASSActive.BASS_ACTIVE_PLAYING);
 					c.Rate = 1 + value / 100.0;
