@@ -56,6 +56,7 @@ namespace StepViewer {
 		private int horizontalScrollValue;
 		private int verticalScrollValue;
 		private bool playingTempoListChanging;
+		private string turnMapStyle;
 
 		#endregion
 
@@ -543,8 +544,12 @@ namespace StepViewer {
 		/// 小節折り返しが変わったときに呼ばれるメソッド
 		/// </summary>
 		private void MeasurePerColumnChanged(Object sender, EventArgs e) {
-			userPreference.MeasurePerColumn = decimal.ToInt32(inputMeasurePerColumn.Value);
-			ImagePropertyChanged(sender, e);
+			// The typed text is read: under Mono, reading Value while the user types writes the text back.
+			decimal value;
+			if (decimal.TryParse(inputMeasurePerColumn.Text, out value)) {
+				userPreference.MeasurePerColumn = decimal.ToInt32(Math.Min(Math.Max(value, inputMeasurePerColumn.Minimum), inputMeasurePerColumn.Maximum));
+				ImagePropertyChanged(sender, e);
+			}
 		}
 
 		/// <summary>
@@ -764,14 +769,14 @@ namespace StepViewer {
 				if (newPoint.X < 0) {
 					newPoint.X = 0;
 				}
-				if (newPoint.X > pnlScroll.HorizontalScroll.Maximum) {
-					newPoint.X = pnlScroll.HorizontalScroll.Maximum;
+				if (newPoint.X > pnlScroll.HorizontalScroll.Maximum - pnlScroll.HorizontalScroll.LargeChange + 1) {
+					newPoint.X = Math.Max(0, pnlScroll.HorizontalScroll.Maximum - pnlScroll.HorizontalScroll.LargeChange + 1);
 				}
 				if (newPoint.Y < 0) {
 					newPoint.Y = 0;
 				}
-				if (newPoint.Y > pnlScroll.VerticalScroll.Maximum) {
-					newPoint.Y = pnlScroll.VerticalScroll.Maximum;
+				if (newPoint.Y > pnlScroll.VerticalScroll.Maximum - pnlScroll.VerticalScroll.LargeChange + 1) {
+					newPoint.Y = Math.Max(0, pnlScroll.VerticalScroll.Maximum - pnlScroll.VerticalScroll.LargeChange + 1);
 				}
 				pnlScroll.HorizontalScroll.Value = newPoint.X;
 				pnlScroll.VerticalScroll.Value = newPoint.Y;
@@ -1073,8 +1078,10 @@ namespace StepViewer {
 				}
 				return;
 			}
-			if (userPreference.TurnMap == null) {
+			// A map is kept only for charts of the style it was made for (a shuffle stays across them).
+			if (userPreference.TurnMap == null || turnMapStyle != st.Style) {
 				userPreference.TurnMap = Util.GetTurnMap(st, userPreference.PlayOption_Turn);
+				turnMapStyle = st.Style;
 			}
 
 			StringBuilder sb = new StringBuilder();

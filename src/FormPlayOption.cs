@@ -54,25 +54,33 @@ namespace StepViewer
 
         private void inputGlobalOffset_TextChanged(object sender, EventArgs e)
         {
+            // Each offset is read from the typed text: under Mono, reading Value while the user
+            // types writes the text back and the next typed edit is lost.
             // TextChanged fires while loadPreference fills the boxes; without this guard, loading
             // would write values straight back to the preference and the song.
             if (! this.initialized)
                 return;
-            FormMain.userPreference.SongGlobalOffset = (double)this.inputGlobalOffset.Value;
+            decimal value;
+            if (decimal.TryParse(this.inputGlobalOffset.Text, out value))
+                FormMain.userPreference.SongGlobalOffset = (double)value;
         }
 
         private void inputSongOffset_TextChanged(object sender, EventArgs e)
         {
             if (!this.initialized)
                 return;
-            this.formMain.songData.Offset = (float)this.inputSongOffset.Value;
+            decimal value;
+            if (decimal.TryParse(this.inputSongOffset.Text, out value))
+                this.formMain.songData.Offset = (float)value;
         }
 
         private void inputAssistOffset_TextChanged(object sender, EventArgs e)
         {
             if (!this.initialized)
                 return;
-            FormMain.userPreference.AssistTickOffset = (double)this.inputAssistOffset.Value;
+            decimal value;
+            if (decimal.TryParse(this.inputAssistOffset.Text, out value))
+                FormMain.userPreference.AssistTickOffset = (double)value;
         }
 
         private void btnDefault_Click(object sender, EventArgs e)
@@ -144,6 +152,7 @@ namespace StepViewer
         private void inputAssistBeatTopLouder_CheckedChanged(object sender, EventArgs e)
         {
             FormMain.userPreference.AssistTickBeatTopLouder = this.inputAssistBeatTopLouder.Checked;
+            this.formMain.soundPropertyChanged();
         }
 
         private void inputAssistNote_CheckedChanged(object sender, EventArgs e)
@@ -155,6 +164,7 @@ namespace StepViewer
         private void inputAssistJumpLouder_CheckedChanged(object sender, EventArgs e)
         {
             FormMain.userPreference.AssistTickJumpLouder = this.inputAssistJumpLouder.Checked;
+            this.formMain.soundPropertyChanged();
         }
 
         private void inputAssistMine_CheckedChanged(object sender, EventArgs e)
