@@ -261,7 +261,7 @@ namespace StepViewer {
 			if (args.Length > 1) {
 				string[] all = new string[args.Length - 1];
 				for (int i = 1; i < args.Length; i++) {
-					all[i - 1] = args[i];
+					all[i - 1] = Path.GetFullPath(args[i]);
 				}
 				acceptFiles(all, null);
 			} else {

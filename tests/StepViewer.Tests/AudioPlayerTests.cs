@@ -13,7 +13,7 @@ namespace StepViewer.Tests {
 		/// <summary>
 		/// 16bitステレオ44100Hzの無音WAV
 		/// </summary>
-		static byte[] wave(int seconds) {
+		internal static byte[] wave(int seconds) {
 			int size = 44100 * 4 * seconds;
 			var ms = new MemoryStream();
 			var w = new BinaryWriter(ms);
