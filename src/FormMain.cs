@@ -336,6 +336,8 @@ namespace StepViewer {
 		/// 譜面ファイルが選択されたら呼ばれるメソッド。
 		/// </summary>
 		private void FileChanged(object sender, EventArgs e) {
+			// readFile replaces songData before SequenceChanged draws the new chart, so the threads wait from here.
+			sequenceChanging = true;
 			abRelease();
 			readFile(commonPath + inputFileSelector.SelectedItem);
 			ImagePropertyChanged(sender, e);

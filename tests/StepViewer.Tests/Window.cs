@@ -62,17 +62,18 @@ namespace StepViewer.Tests {
 		}
 
 		/// <summary>
-		/// 次に開くモーダルダイアログ（型名で指定）に、テストから答える。
+		/// 次に開くモーダルダイアログ（型名で指定）に、テストから答える。ダイアログのメッセージループのタイマーで待つ。
 		/// </summary>
 		public void Answer(string dialogType, Action<Form> answer) {
-			Form.BeginInvoke((Action)(() => {
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == dialogType);
-				if (dialog == null) {
-					Answer(dialogType, answer);
-				} else {
+			Timer timer = new Timer { Interval = 10 };
+			timer.Tick += (sender, e) => {
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == dialogType && f.Visible);
+				if (dialog != null) {
+					timer.Dispose();
 					answer(dialog);
 				}
-			}));
+			};
+			timer.Start();
 		}
 
 		public void Dispose() {
