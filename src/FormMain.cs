@@ -991,7 +991,7 @@ namespace StepViewer {
 
 			songData = new SongData(filePath);
 			if (formPlayOption != null && !formPlayOption.IsDisposed) {
-				formPlayOption.inputSongOffset.Value = (decimal)songData.Offset;
+				formPlayOption.inputSongOffset.Text = songData.Offset.ToString();
 			}
 
 			inputSequenceSelector.DisplayMember = "Key";

@@ -28,8 +28,8 @@ namespace StepViewer
 
         private void loadPreference(UserPreference pref)
         {
-            this.inputGlobalOffset.Value = (decimal)pref.SongGlobalOffset;
-            this.inputSongOffset.Value = (decimal)this.formMain.songData.Offset;
+            this.inputGlobalOffset.Text = pref.SongGlobalOffset.ToString();
+            this.inputSongOffset.Text = this.formMain.songData.Offset.ToString();
             // Only an AudioPlayer has the keep-pitch setting; for any other player the box shows
             // unchecked.
             this.inputTempoWithoutPitch.Checked = (this.formMain.player is AudioPlayer) ? ((AudioPlayer)this.formMain.player).TempoWithoutPitch : false;
@@ -49,7 +49,7 @@ namespace StepViewer
             this.inputAssistMine.Checked = pref.AssistTickMine;
             this.inputAssistMine_CheckedChanged(null, null);
             this.inputAssistVolume.Value = pref.AssistVolumeRaw;
-            this.inputAssistOffset.Value = (decimal)pref.AssistTickOffset;
+            this.inputAssistOffset.Text = pref.AssistTickOffset.ToString();
         }
 
         private void inputGlobalOffset_TextChanged(object sender, EventArgs e)
