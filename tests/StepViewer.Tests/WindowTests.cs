@@ -36,17 +36,27 @@ namespace StepViewer.Tests {
 			return dir + Path.DirectorySeparatorChar;
 		}
 
-		static IEnumerable<string> items(ComboBox.ObjectCollection list) {
-			return list.Cast<object>().Select(o => o is string ? (string)o : ((KeyValuePair<string, SequenceType>)o).Key);
+		/// <summary>
+		/// 数値ボックスの中の入力欄に、1文字ずつ打つ。
+		/// </summary>
+		static void type(NumericUpDown box, string keys) {
+			TextBox input = box.Controls.OfType<TextBox>().Single();
+			input.SelectAll();
+			foreach (char key in keys) {
+				input.SelectedText = key.ToString();
+			}
 		}
 
 		[Fact]
 		public void OpenListsChartFilesAndSelectsTheLastOpenedAgain() {
 			string dir = folder("a.sm", song, "a.dwi", other, Path.Combine("b", "other.dwi"), other, "readme.txt", "text");
 			using (var w = new Window()) {
+				// テストホストの引数（--port など）は起動時に開かれ、読めないのでエラー譜面になる
+				Assert.Contains(w.Form.songData.SourceFilePath, Environment.GetCommandLineArgs().Skip(1).Select(Path.GetFullPath));
+				Assert.Equal("エラー", w.Form.songData.TitleString);
 				var files = w.Get<ToolStripComboBox>("inputFileSelector");
 				w.Open(dir);
-				Assert.Equal(new[] { "a.sm", Path.Combine("b", "other.dwi") }, items(files.Items));
+				Assert.Equal(new[] { "a.sm", Path.Combine("b", "other.dwi") }, files.Items.Cast<string>());
 				Assert.Equal("Song", w.Form.songData.TitleString);
 
 				files.SelectedIndex = 1;
@@ -58,7 +68,7 @@ namespace StepViewer.Tests {
 				FormMain.userPreference.LastLoadFolderPath = dir;
 				w.Answer("DialogForm", d => ((IButtonControl)d.AcceptButton).PerformClick());
 				w.Call("menuOpen_Click", null, EventArgs.Empty);
-				Assert.Equal(new[] { "a.sm" }, items(files.Items));
+				Assert.Equal(new[] { "a.sm" }, files.Items.Cast<string>());
 
 				w.Call("FormMain_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dir + "a.dwi" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
 				Assert.Equal(dir + "a.dwi", w.Form.songData.SourceFilePath);
@@ -93,9 +103,9 @@ namespace StepViewer.Tests {
 				Assert.Equal(new[] { 0, 0, 3, 1, 2, 1, 0, 3 }, lanes());
 				Size size = w.Selected.OriginalImage.Size;
 
-				w.Form.inputMeasurePerColumn.Text = "1";
+				type(w.Form.inputMeasurePerColumn, "1");
 				Assert.True(w.Selected.OriginalImage.Height < size.Height);
-				w.Form.inputMeasurePerColumn.Text = "4";
+				type(w.Form.inputMeasurePerColumn, "4");
 				var speed = w.Get<ComboBox>("inputPlayOption_Speed");
 				speed.Text = "2";
 				Assert.True(w.Selected.OriginalImage.Height > size.Height);
@@ -252,9 +262,9 @@ namespace StepViewer.Tests {
 				Assert.True(f.Visible);
 
 				// 入力された文字のとおりに届く
-				f.inputGlobalOffset.Text = "0.25";
-				f.inputSongOffset.Text = "0.5";
-				f.inputAssistOffset.Text = "-0.1";
+				type(f.inputGlobalOffset, "0.25");
+				type(f.inputSongOffset, "0.5");
+				type(f.inputAssistOffset, "-0.1");
 				Assert.Equal(0.25, FormMain.userPreference.SongGlobalOffset);
 				Assert.Equal(0.5f, w.Form.songData.Offset);
 				Assert.Equal(-0.1, FormMain.userPreference.AssistTickOffset);
@@ -264,6 +274,13 @@ namespace StepViewer.Tests {
 				Assert.False(FormMain.userPreference.AssistTickMine);
 				Assert.Equal(4, FormMain.userPreference.AssistTickBeatSpan);
 				Assert.True(((AudioPlayer)w.Form.player).TempoWithoutPitch);
+				// 大きめの音はすぐにアシスト音の音量に届く
+				AudioPlayer[] tick = w.Get<AudioPlayer[]>("assistTick");
+				Window.Field<CheckBox>(f, "inputAssistJumpLouder").Checked = true;
+				Assert.Equal(2 * tick[0].Volume, tick[2].Volume);
+				Assert.Equal(2 * tick[0].Volume, tick[3].Volume);
+				Window.Field<CheckBox>(f, "inputAssistBeatTopLouder").Checked = true;
+				Assert.Equal(2 * tick[6].Volume, tick[7].Volume);
 
 				Window.Field<Button>(f, "btnDefault").PerformClick();
 				Assert.Equal(0, FormMain.userPreference.SongGlobalOffset);
@@ -276,24 +293,6 @@ namespace StepViewer.Tests {
 				Assert.False(f.IsDisposed);
 				Assert.False(w.Form.inputOpenPlaySetting.Checked);
 				Assert.False(w.Form.再生設定ウィンドウToolStripMenuItem.Checked);
-			}
-		}
-
-		[Fact]
-		public void LouderTicksTakeEffectAtOnce() {
-			string dir = folder("song.sm", song);
-			using (var w = new Window()) {
-				w.Open(dir + "song.sm", 1);
-				w.Form.inputOpenPlaySetting.Checked = true;
-				w.Call("inputOpenPlaySetting_Click", w.Form.inputOpenPlaySetting, EventArgs.Empty);
-				var f = w.Get<FormPlayOption>("formPlayOption");
-				AudioPlayer[] tick = w.Get<AudioPlayer[]>("assistTick");
-				Window.Field<CheckBox>(f, "inputAssistJumpLouder").Checked = true;
-				Assert.Equal(2 * tick[0].Volume, tick[2].Volume);
-				Assert.Equal(2 * tick[0].Volume, tick[3].Volume);
-				Window.Field<CheckBox>(f, "inputAssistBeat").Checked = true;
-				Window.Field<CheckBox>(f, "inputAssistBeatTopLouder").Checked = true;
-				Assert.Equal(2 * tick[6].Volume, tick[7].Volume);
 			}
 		}
 
