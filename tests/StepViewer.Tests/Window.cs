@@ -68,9 +68,21 @@ namespace StepViewer.Tests {
 			Timer timer = new Timer { Interval = 10 };
 			timer.Tick += (sender, e) => {
 				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == dialogType && f.Visible);
-				if (dialog != null) {
+				if (dialog == null) {
+					return;
+				}
+				// Monoのファイルダイアログは一覧の画像の縮小版を別スレッドで作り、ロックを持ったままこのスレッドを待つ。
+				// 閉じるときも同じロックを取るので、ロックが空いているときにそれを持って答える。
+				object creator = dialog.Controls.OfType<ListView>().Select(v => v.GetType().GetField("thumbCreator", all)?.GetValue(v)).FirstOrDefault(c => c != null);
+				object thumbnails = creator == null ? new object() : Field<object>(creator, "lockobject");
+				if (!System.Threading.Monitor.TryEnter(thumbnails)) {
+					return;
+				}
+				try {
 					timer.Dispose();
 					answer(dialog);
+				} finally {
+					System.Threading.Monitor.Exit(thumbnails);
 				}
 			};
 			timer.Start();
