@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.IO;
@@ -124,7 +125,7 @@ namespace StepViewer
                 SpeedEntries = makeSpeedEntries();
                 MusicPath = musicFilePath;
 
-                if (!float.TryParse(Util.GetHeaderData(headerData, "GAP"), out this.offset))
+                if (!float.TryParse(Util.GetHeaderData(headerData, "GAP"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out this.offset))
                 {
                     this.offset = 0f;
                 }
@@ -138,14 +139,14 @@ namespace StepViewer
         {
             List<SpeedEntry> speedEntries = new List<SpeedEntry>();
             // The base tempo always starts at beat 0.
-            speedEntries.Add(new SpeedEntry(true, 0, float.Parse(Util.GetHeaderData(headerData, "BPM"))));
+            speedEntries.Add(new SpeedEntry(true, 0, float.Parse(Util.GetHeaderData(headerData, "BPM"), CultureInfo.InvariantCulture)));
             string[] bpmEntries = Util.GetHeaderData(headerData, "CHANGEBPM").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string entry in bpmEntries)
             {
                 string[] s = entry.Split(new char[] { '=' });
                 // CHANGEBPM positions are in quarter-beats, so "64=150" means tempo 150 from beat
                 // 16.
-                speedEntries.Add(new SpeedEntry(true, double.Parse(s[0]) / 4, float.Parse(s[1])));
+                speedEntries.Add(new SpeedEntry(true, double.Parse(s[0], CultureInfo.InvariantCulture) / 4, float.Parse(s[1], CultureInfo.InvariantCulture)));
             }
             string[] stopEntries = Util.GetHeaderData(headerData, "FREEZE").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string entry in stopEntries)
@@ -153,7 +154,7 @@ namespace StepViewer
                 string[] s = entry.Split(new char[] { '=' });
                 // FREEZE positions are in quarter-beats and lengths in milliseconds: "32=500"
                 // stops for 0.5 seconds at beat 8.
-                speedEntries.Add(new SpeedEntry(false, double.Parse(s[0]) / 4, float.Parse(s[1]) / 1000));
+                speedEntries.Add(new SpeedEntry(false, double.Parse(s[0], CultureInfo.InvariantCulture) / 4, float.Parse(s[1], CultureInfo.InvariantCulture) / 1000));
             }
 
             // Entries must be sorted by position before start seconds are computed; the order
@@ -423,8 +424,8 @@ namespace StepViewer
                     return rt;
 
                 case 'A':
+                    rt.Add(2);
                     rt.Add(3);
-                    rt.Add(4);
                     return rt;
 
                 case 'B':

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -123,9 +124,9 @@ namespace StepViewer {
 
 			// 速度変化
 			SpeedEntries = this.makeSpeedEntries();
-			// A missing or non-numeric OFFSET counts as 0. The parse uses the current culture's
-			// decimal separator.
-			if(!float.TryParse(Util.GetHeaderData(headerData, "OFFSET"), out offset)) {
+			// A missing or non-numeric OFFSET counts as 0. The parse takes a dot as the decimal
+			// separator in every culture.
+			if(!float.TryParse(Util.GetHeaderData(headerData, "OFFSET"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out offset)) {
 				offset = 0;
 			}
 		}
@@ -141,12 +142,12 @@ namespace StepViewer {
 			string[] speeds = Util.GetHeaderData(headerData, "BPMS").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 			foreach(string s in speeds) {
 				string[] d = s.Split(new char[] { '=' });
-				result.Add(new SpeedEntry(true, double.Parse(d[0]), float.Parse(d[1])));
+				result.Add(new SpeedEntry(true, double.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture)));
 			}
 			string[] stops = Util.GetHeaderData(headerData, "STOPS").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 			foreach(string s in stops) {
 				string[] d = s.Split(new char[] { '=' });
-				result.Add(new SpeedEntry(false, double.Parse(d[0]), float.Parse(d[1])));
+				result.Add(new SpeedEntry(false, double.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture)));
 			}
 
 			// BPM and stop entries are merged and sorted before the start seconds are computed,

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -1109,7 +1110,7 @@ namespace StepViewer {
 			} else {
 				string[] bpms = bpmStr.Split(':');
 				if (bpms.Length == 1) {
-					if (float.TryParse(bpms[0], out maxBPM)) {
+					if (float.TryParse(bpms[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out maxBPM)) {
 						minBPM = maxBPM;
 					} else {
 						maxBPM = float.NaN;
@@ -1119,10 +1120,10 @@ namespace StepViewer {
 				// value. The display then reads "small-large", or a single number when both are
 				// equal.
 				if (bpms.Length == 2) {
-					if (!float.TryParse(bpms[0], out maxBPM)) {
+					if (!float.TryParse(bpms[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out maxBPM)) {
 						maxBPM = float.NaN;
 					}
-					if (!float.TryParse(bpms[1], out minBPM)) {
+					if (!float.TryParse(bpms[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out minBPM)) {
 						minBPM = float.NaN;
 					}
 					if (maxBPM > minBPM) {
@@ -1738,8 +1739,8 @@ namespace StepViewer {
 					foreach (double db in baseList[i]) {
 						// The score steps by 1000000 split over totalSteps, truncated to a
 						// multiple of 10. For example, with 400 steps, c=1 gives 1000000/4000*10 =
-						// 2500. If totalSteps is 0 this divides by zero.
-						st.ScoreData[i][db] = 1000000 * c / (totalSteps[i] * 10) * 10;
+						// 2500. A side with no steps has only the sentinel, which scores 0.
+						st.ScoreData[i][db] = 1000000 * c / (Math.Max(totalSteps[i], 1) * 10) * 10;
 						c++;
 						// 各点数に対し各コンボを割当
 						if (!st.ComboData[i].ContainsKey(db)) {
@@ -1864,9 +1865,9 @@ namespace StepViewer {
 									return false;
 								}
 							}
-							// Rolls tick every half beat from start to end. Any other note ticks
-							// once at its beat. NextCommand is not null-checked for rolls.
-							double end = dc.CommandType == CommandType.Roll ? (double)dc.NextCommand.Beat : (double)dc.Beat;
+							// Rolls tick every half beat from start to end. Any other note, and a
+							// roll with no end, ticks once at its beat.
+							double end = dc.CommandType == CommandType.Roll && dc.NextCommand != null ? (double)dc.NextCommand.Beat : (double)dc.Beat;
 							for (double cn = dc.Beat; cn <= end; cn += 0.5) {
 								if (prevBeat < cn && cn <= beat) {
 									return true;
@@ -2217,6 +2218,7 @@ namespace StepViewer {
 			foreach (Rectangle toClear in clearedCandidate) {
 				g.DrawImage(selectedSequence.ScaledImage, toClear, toClear, GraphicsUnit.Pixel);
 			}
+			g.Dispose();
 		}
 
 		/// <summary>

@@ -15,6 +15,7 @@ namespace StepViewer
         public SilentPlayer()
         {
             this.offset = 0;
+            this.tempoPercent = 100;
             this.stopwatch = new Stopwatch();
             State = PlayState.Stopped;
         }
@@ -57,8 +58,6 @@ namespace StepViewer
             {
                 lock (this)
                 {
-                    // Before TempoPercent is set it is 0, so time reads 0 and setting CurrentTime
-                    // divides by zero.
                     return (offset + stopwatch.ElapsedMilliseconds / 1000.0) * (TempoPercent / 100);
                 }
             }

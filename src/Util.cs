@@ -41,10 +41,11 @@ namespace StepViewer {
 			string commonPath = Path.GetDirectoryName(files[0]);
 
 			foreach(string file in files) {
-				// This walks up one directory at a time until the path is a prefix of the file. A
-				// null parent is treated as empty, which matches at index 0 and ends the loop. The
-				// match is by raw string prefix, so "C:\ab" counts as a prefix of "C:\abc\x".
-				while(file.IndexOf(commonPath ?? string.Empty) != 0) {
+				// This walks up one directory at a time until the path, with a separator after it
+				// unless it is a root, is a prefix of the file, so "C:\ab" is no prefix of
+				// "C:\abc\x". A null parent is treated as empty, which matches at index 0 and ends
+				// the loop.
+				while(file.IndexOf(commonPath == Path.GetPathRoot(commonPath) ? commonPath ?? string.Empty : commonPath + Path.DirectorySeparatorChar) != 0) {
 					commonPath = Path.GetDirectoryName(commonPath);
 				}
 			}
@@ -118,6 +119,7 @@ namespace StepViewer {
 					ia.Dispose();
 				}
 			}
+			newGraphics.Dispose();
 			// Up, UpLeft and Center need no rotation. For diagonals, UpLeft turned 90 degrees
 			// clockwise is UpRight, 270 is DownLeft and 180 is DownRight.
 			switch (direction) {

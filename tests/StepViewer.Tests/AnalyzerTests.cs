@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -18,7 +19,11 @@ namespace StepViewer.Tests {
 				+ "#BPMS:0=120,8=240;\n#STOPS:4=1.5;\n"
 				+ "#NOTES:\n dance-single:\n Author:\n Hard:\n 9:\n 0,0,0,0,0:\n1000\n0M00\n0020\n0004\n,\n0000\n0000\n0030\n0003\n;\n"
 				+ "#NOTES:\n dance-couple:\n :\n Easy:\n 2:\n 0,0,0,0,0:\n00001000\n10000000\n;\n");
+			// 小数点がカンマの地域でも、譜面の数値はドット区切りで読む
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 			var song = new SongData(path);
+			CultureInfo.CurrentCulture = culture;
 
 			Assert.Equal("Song Sub", song.TitleString);
 			Assert.Equal("Me", song.Artist);
@@ -45,7 +50,7 @@ namespace StepViewer.Tests {
 		[Fact]
 		public void DwiChartsHeaderSpeedsAndStepsAreRead() {
 			string path = write("song.dwi", "#TITLE:Dwi;\n#ARTIST:A;\n#BPM:120;\n#GAP:250;\n#CHANGEBPM:32=240;\n#FREEZE:16=500;\n"
-				+ "#SINGLE:MANIAC:8:2<48>(22)8!80000008;\n#DOUBLE:BASIC:3:4:6;\n");
+				+ "#SINGLE:MANIAC:8:2<48>(22)8!80000008;\n#DOUBLE:BASIC:3:4:6;\n#SOLO:BASIC:1:A;\n");
 			var song = new SongData(path);
 
 			Assert.Equal("Dwi", song.TitleString);
@@ -68,6 +73,8 @@ namespace StepViewer.Tests {
 			SequenceType dbl = song.SequenceList[1];
 			Assert.Equal(8, dbl.PanelCount);
 			Assert.Equal(new[] { 0, 7 }, dbl.BaseNotesData.Select(n => n.LocationX));
+			// 6パネル: A は下と上
+			Assert.Equal(new[] { 2, 3 }, song.SequenceList[2].BaseNotesData.Select(n => n.LocationX));
 		}
 
 		[Fact]

@@ -72,12 +72,15 @@ namespace StepViewer.Tests {
 
 				w.Call("FormMain_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dir + "a.dwi" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
 				Assert.Equal(dir + "a.dwi", w.Form.songData.SourceFilePath);
+				// 名前の頭が同じ隣どうしのフォルダは、共通のフォルダからの名前で並ぶ
+				w.Call("FormMain_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dir + Path.Combine("b", "other.dwi"), dir + Path.Combine("bc", "other.dwi") }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+				Assert.Equal(new[] { Path.Combine("b", "other.dwi"), Path.Combine("bc", "other.dwi") }, files.Items.Cast<string>());
 			}
 		}
 
 		[Fact]
 		public void ChartListIsSortedAndTheLastStyleAndDifficultyAreChosenAgain() {
-			string dir = folder("song.sm", song, "other.dwi", other);
+			string dir = folder("song.sm", song, "other.dwi", other, "empty.dwi", "#TITLE:Empty;\n#BPM:120;\n#SINGLE:BASIC:1:0000;\n");
 			using (var w = new Window()) {
 				var list = w.Get<ListBox>("inputSequenceSelector");
 				w.Open(dir + "song.sm");
@@ -90,6 +93,10 @@ namespace StepViewer.Tests {
 
 				w.Call("acceptFiles", new[] { dir + "other.dwi" }, null);
 				Assert.Equal("[7] DOUBLE EXPERT", w.Selected.GetSelectorString());
+
+				// ノーツのない譜面も選べて、点は0
+				w.Open(dir + "empty.dwi");
+				Assert.Equal(new[] { 0 }, w.Selected.ScoreData[0].Values);
 			}
 		}
 
@@ -227,7 +234,8 @@ namespace StepViewer.Tests {
 					File.Delete(file);
 				}
 			}
-			string dir = folder("song.sm", song);
+			// 終わりの 7.5拍目に終点のないロールがあっても鳴る
+			string dir = folder("song.sm", song.Replace("0001\n0000\n;", "0001\n4000\n;"));
 			using (var w = new Window()) {
 				Assert.Equal(AppResource.assist_tick, File.ReadAllBytes(Path.Combine(Application.StartupPath, "assist tick.ogg")));
 				Assert.Equal(AppResource.mine, File.ReadAllBytes(Path.Combine(Application.StartupPath, "mine.ogg")));
